@@ -16,7 +16,6 @@ namespace WelreVex
 		private void m_btnEncrypt_Click(object sender, EventArgs e)
 		{
 			const string GUID = "{D424771C-64A4-4237-BC56-520ED9A56FB8}";
-			const string CLSID = "6E17D591-F786-49A6-BC1F-BD447788710E";
 
 			if ( m_ctlSource.Text.Length == 0 )
 			{
@@ -26,8 +25,7 @@ namespace WelreVex
 
 			Guid oClsID = new Guid(GUID);
 			// A new COM instance is created on every click.
-			Type oType = Marshal.GetTypeFromCLSID(new Guid(CLSID));
-			VsdkIntegrationTools oTools = (VsdkIntegrationTools)Activator.CreateInstance(oType);
+			VsdkIntegrationTools oTools = new VsdkIntegrationToolsClass();
 
 			m_ctlEncrypted.Text = oTools.EncodeString(oClsID, m_ctlSource.Text);
 			m_btnCopyToClipboard.Enabled = true;

@@ -50,7 +50,6 @@ namespace Ixdalin.VideoSDK.GCALib
     /// for each device the finder reports.
     /// </summary>
     [ComEventInterface(typeof(_IDeviceFinderEvents), typeof(_IDeviceFinderEvents))]
-    [ComImport]
     [TypeIdentifier("157E83C8-70E4-4797-847C-5ADCA62A8797", "Ixdalin.VideoSDK.GCALib._IDeviceFinderEvents_Event")]
     public interface _IDeviceFinderEvents_Event
     {

@@ -34,7 +34,6 @@ namespace Ixdalin.VideoSDK.GCALib
     /// </summary>
     [ComEventInterface(typeof(_ISearchSessionEvents), typeof(_ISearchSessionEvents))]
     [TypeIdentifier("157E83C8-70E4-4797-847C-5ADCA62A8797", "Ixdalin.VideoSDK.GCALib._ISearchSessionEvents_Event")]
-    [ComImport]
     public interface _ISearchSessionEvents_Event
     {
         event _ISearchSessionEvents_ProgressEventHandler Progress;
