@@ -1,6 +1,7 @@
 // Stand-in for the Ixdalin integration configuration library, a COM library that is not to be
 // had here: the integration map as an XmlDocument whose root is IntegrationMap.
 using System;
+using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
 
@@ -126,7 +127,7 @@ namespace Ixdalin.IntegrationConfigLib
         string DecodeString(Guid oKey, string strEncoded);
     }
 
-    // Keyed and reversible: the UTF-8 bytes XOR the key's bytes, as Base64.
+    // Keyed and reversible: the UTF-8 bytes XOR the SHA-256 of the key's bytes, as Base64.
     public class VsdkIntegrationToolsClass : VsdkIntegrationTools
     {
         public string EncodeString(Guid oKey, string strSource)
@@ -142,7 +143,11 @@ namespace Ixdalin.IntegrationConfigLib
 
         private static byte[] Xor(Guid oKey, byte[] abData)
         {
-            byte[] abKey = oKey.ToByteArray();
+            byte[] abKey;
+            using (SHA256 oHash = SHA256.Create())
+            {
+                abKey = oHash.ComputeHash(oKey.ToByteArray());
+            }
             for (int i = 0; i < abData.Length; i++)
             {
                 abData[i] ^= abKey[i % abKey.Length];
