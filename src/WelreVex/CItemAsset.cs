@@ -31,8 +31,9 @@ namespace WelreVex
                 if (oItem.Name != null && oItem.Name.Length > 0)
                     oAsset.SetName(oItem.Name);
             }
-            catch (Exception)
+            catch (Exception oE)
             {
+                System.Windows.Forms.MessageBox.Show(oE.Message, "Error saving file", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 

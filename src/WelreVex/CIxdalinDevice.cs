@@ -331,14 +331,20 @@ namespace WelreVex
                             oNewCamera.Name = entry.Value.m_oTrackSearchResult.Name;
 
                             Uri sourceUri = null;
-                            sourceUri = new Uri(entry.Value.m_oTrackSearchResult.SourceURL);
+                            try
+                            {
+                                sourceUri = new Uri(entry.Value.m_oTrackSearchResult.SourceURL);
+                            }
+                            catch (System.UriFormatException)
+                            {
+                            }
                            
                             // Remove uri port if it is the default one for the uri scheme
-                            nDefUrlPort = GetDefaultUrlPort(sourceUri.Scheme);
-                            if (sourceUri.Port == nDefUrlPort)
+                            nDefUrlPort = (sourceUri != null) ? GetDefaultUrlPort(sourceUri.Scheme) : m_invalidPort;
+                            if (sourceUri != null && sourceUri.Port == nDefUrlPort)
                             {
                                 int nRemoveAt = entry.Value.m_oTrackSearchResult.SourceURL.IndexOf(":" + nDefUrlPort);
-                                oNewCamera.IP = (nRemoveAt >= 0) ? entry.Value.m_oTrackSearchResult.SourceURL.Remove(nRemoveAt) :
+                                oNewCamera.IP = (nRemoveAt >= 0) ? entry.Value.m_oTrackSearchResult.SourceURL.Remove(nRemoveAt, (":" + nDefUrlPort).Length) :
                                                                    entry.Value.m_oTrackSearchResult.SourceURL;
                             }
                             else
@@ -363,7 +369,7 @@ namespace WelreVex
                                     if (!m_mapCameras.ContainsKey(oNewCamera.AssetId))
                                         break;
                                     else
-                                        oNewCamera.AssetId = autoAssetId++;
+                                        oNewCamera.AssetId = autoAssetId;
                                 }
                             }
 

@@ -44,8 +44,9 @@ namespace WelreVex
                 if (m_strName != null && m_strName.Length > 0)
                     oAudioAsset.SetName(m_strName);
             }
-            catch (Exception)
+            catch (Exception oE)
             {
+                System.Windows.Forms.MessageBox.Show(oE.Message, "Error saving file", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 

@@ -95,7 +95,7 @@ namespace WelreVex
         public bool GlobalCameraSettingsFlag
         {
             get { return (m_oIxdalinDevice.Flag & (int)FlagAttributesEnum.faeGlobalCameraSettings) > 0; }
-            set { m_chkBoxIvaOverlays.Checked = value;}
+            set { m_chkBoxUseGlobalSettings.Checked = value;}
         }
         public bool TextOverlayFlag
         {
@@ -109,8 +109,8 @@ namespace WelreVex
         }
 
         /// <summary>
-        /// The Accept button has DialogResult OK, so the form closes with OK either way. Callers
-        /// must read this to know whether settings were applied.
+        /// The Accept button has DialogResult OK, so the form closes with OK either way, unless an
+        /// error keeps it open. Callers must read this to know whether settings were applied.
         /// </summary>
         public bool SaveChanges
         {
@@ -119,6 +119,8 @@ namespace WelreVex
 
         private void m_btn_Gbl_Cam_Form_Accept_Click(object sender, EventArgs e)
         {
+            // kept for a cancelled confirmation or an error
+            int nOldFlag = m_oIxdalinDevice.Flag;
             try
             {
                 // Flag is reset to this fixed value first, so each option bit below is rebuilt
@@ -154,6 +156,10 @@ namespace WelreVex
                             m_oIxdalinDevice.SetGlobalCameraSettingsForAllCameras();
                             m_bSaveChanges = true;
                         }
+                        else
+                        {
+                            m_oIxdalinDevice.Flag = nOldFlag;
+                        }
                     }
                     else
                     {
@@ -185,12 +191,24 @@ namespace WelreVex
                             m_bSaveChanges = true;
                         }
                     }
+                    if (eResult != DialogResult.OK)
+                    {
+                        m_oIxdalinDevice.Flag = nOldFlag;
+                    }
+                    else
+                    {
+                        m_bSaveChanges = true;
+                    }
                     DialogResult = DialogResult.OK;
                 }
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception oE)
             {
+                // keep the dialog open with the old flags, and tell the user
+                m_oIxdalinDevice.Flag = nOldFlag;
+                DialogResult = DialogResult.None;
+                MessageBox.Show(oE.Message, "Global Camera Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>

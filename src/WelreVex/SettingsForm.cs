@@ -47,13 +47,13 @@ namespace WelreVex
         private void Accept_Click(object sender, EventArgs e)
         {
             // Writes into the Settings object passed in, and the button's DialogResult closes the
-            // form. The pattern text is stored whichever button is checked.
+            // form. The pattern text is stored only when the Pattern button is checked.
             if (IncrementalButton.Checked)
                 _settings.AssetOption = AssetIdOption.INCREMENTAL;
             else
                 _settings.AssetOption = AssetIdOption.VRMTRACKID;
 
-            _settings.CameraPattern = Pattern.Text;
+            _settings.CameraPattern = PatternButton.Checked ? Pattern.Text : "";
         }
 
     }

@@ -64,7 +64,8 @@ namespace WelreVex.Tests
         [Theory]
         [InlineData(AssetIdOption.VRMTRACKID, "", 7, 8)]
         [InlineData(AssetIdOption.INCREMENTAL, "", 1, 2)]
-        [InlineData(AssetIdOption.VRMTRACKID, "Cam %d", 12, 3)]
+        // Yard Cam 12 repeats the Gate's number: it takes the track id
+        [InlineData(AssetIdOption.VRMTRACKID, "Cam %d", 12, 8)]
         public void ImportRecorderAddsCamerasAndTheirDevices(AssetIdOption eOption, string strPattern, long nGateId, long nYardId)
         {
             TestNetwork.Use();
@@ -75,15 +76,16 @@ namespace WelreVex.Tests
 
             // the camera whose device cannot be reached is left out
             Assert.Equal(new[] { nGateId, nYardId }, oRecorder.Cameras.Values.OrderBy(c => c.TrackId).Select(c => c.AssetId));
-            Assert.Equal(new[] { "Cam 12 Gate", "Yard Cam 3" }, oRecorder.Cameras.Values.OrderBy(c => c.TrackId).Select(c => c.Name));
-            Assert.Equal(new[] { "http://127.0.0.21", "http://127.0.0.22" }, oRecorder.Cameras.Values.OrderBy(c => c.TrackId).Select(c => c.IP));
-            Assert.Equal(new[] { "127.0.0.10", "http://service:gate@127.0.0.21", "http://service:yard@127.0.0.22" }, oForm.m_mapSelectedDevices.Keys);
-            Assert.Equal(new[] { "http://127.0.0.99" }, oRecorder.m_listNotConnectedDevices);
+            Assert.Equal(new[] { "Cam 12 Gate", "Yard Cam 12" }, oRecorder.Cameras.Values.OrderBy(c => c.TrackId).Select(c => c.Name));
+            // a default port is dropped, the path after it stays; a plain IP is no URI
+            Assert.Equal(new[] { "http://127.0.0.21", "http://127.0.0.22/video2" }, oRecorder.Cameras.Values.OrderBy(c => c.TrackId).Select(c => c.IP));
+            Assert.Equal(new[] { "127.0.0.10", "http://service:gate@127.0.0.21", "http://service:yard@127.0.0.22/video2" }, oForm.m_mapSelectedDevices.Keys);
+            Assert.Equal(new[] { "127.0.0.99" }, oRecorder.m_listNotConnectedDevices);
 
             // the encoders' cameras take the recorder's asset ids
             Assert.Equal(nGateId, oForm.m_mapSelectedDevices["http://service:gate@127.0.0.21"].Cameras[1].AssetId);
-            Assert.Equal(nYardId, oForm.m_mapSelectedDevices["http://service:yard@127.0.0.22"].Cameras[2].AssetId);
-            Assert.Equal(1, oForm.m_mapSelectedDevices["http://service:yard@127.0.0.22"].Cameras[1].AssetId);
+            Assert.Equal(nYardId, oForm.m_mapSelectedDevices["http://service:yard@127.0.0.22/video2"].Cameras[2].AssetId);
+            Assert.Equal(1, oForm.m_mapSelectedDevices["http://service:yard@127.0.0.22/video2"].Cameras[1].AssetId);
             Assert.False(oForm.m_bImportCamera);
         }
     }

@@ -69,6 +69,24 @@ namespace WelreVex.Tests
         }
 
         [Fact]
+        public void GlobalCameraSettingsFormAcceptsOnAPlainProxy()
+        {
+            CIxdalinDevice oDevice = TestNetwork.Device("127.0.0.30", "", "");
+            oDevice.Type = SupportedDeviceTypesEnum.sdtDibos;
+            GlobalCameraSettingsForm oForm = new GlobalCameraSettingsForm(ref oDevice);
+            oForm.Show();
+
+            oForm.GlobalCameraSettingsFlag = true;
+            oForm.TextOverlayFlag = true;
+            // unchecked, Accept would ask to disable the settings
+            Assert.True(TestNetwork.Control<CheckBox>(oForm, "m_chkBoxUseGlobalSettings").Checked);
+            TestNetwork.Control<Button>(oForm, "m_btn_GblCamFormAccept").PerformClick();
+
+            Assert.Equal(114688 | (int)(FlagAttributesEnum.faeGlobalCameraSettings | FlagAttributesEnum.faeTextOverlay), oDevice.Flag);
+            Assert.True(oForm.SaveChanges);
+        }
+
+        [Fact]
         public void SettingsFormAcceptsAPattern()
         {
             Settings oSettings = new Settings { AssetOption = AssetIdOption.INCREMENTAL };
@@ -82,6 +100,16 @@ namespace WelreVex.Tests
 
             Assert.Equal(AssetIdOption.VRMTRACKID, oSettings.AssetOption);
             Assert.Equal("Cam %d", oSettings.CameraPattern);
+
+            // Track ID drops the pattern, which would otherwise still name the asset ids
+            oForm = new SettingsForm(oSettings);
+            oForm.Show();
+            TestNetwork.Control<RadioButton>(oForm, "TrackIDButton").PerformClick();
+            TestNetwork.Control<Button>(oForm, "Accept").PerformClick();
+            oForm.Close();
+
+            Assert.Equal(AssetIdOption.VRMTRACKID, oSettings.AssetOption);
+            Assert.Equal("", oSettings.CameraPattern);
         }
 
         [Fact]

@@ -25,8 +25,8 @@ namespace WelreVex.Tests
   </Device>
   <Device IP='127.0.0.10' ProgId='GCA.VIP.DeviceProxy' Type='dteNVR' Name='Recorder' Username='admin' Password='rec'>
     <Track TrackID='7' SourceID='1' Name='Cam 12 Gate' SourceURL='http://service:gate@127.0.0.21' />
-    <Track TrackID='8' SourceID='2' Name='Yard Cam 3' SourceURL='http://service:yard@127.0.0.22:80' />
-    <Track TrackID='9' SourceID='1' Name='Cam 5 Dock' SourceURL='http://127.0.0.99' />
+    <Track TrackID='8' SourceID='2' Name='Yard Cam 12' SourceURL='http://service:yard@127.0.0.22:80/video2' />
+    <Track TrackID='9' SourceID='1' Name='Cam 5 Dock' SourceURL='127.0.0.99' />
     <Event TrackID='7' />
     <Event TrackID='8' />
     <Event TrackID='9' />
